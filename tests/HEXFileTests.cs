@@ -14,9 +14,10 @@ namespace snw1.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "Green_10.hex"), string.Join("\r\n", lines) + "\r\n");
+            string text = string.Join("\r\n", lines) + "\r\n";
+            File.WriteAllText(Path.Combine(folder, "Green_10.hex"), text);
             HEXFile hexFile = new HEXFile(folder);
-            Assert.True(hexFile.readHEXData() > 0);
+            Assert.Equal(text.Length, hexFile.readHEXData());
             return hexFile;
         }
 
@@ -27,7 +28,7 @@ namespace snw1.Tests
                 ":020000040000FA",
                 ":100200000102030004050600070809000A0B0C00A0",
                 ":08031000111213001415160070",
-                ":0200000401F009",
+                ":0200000400FEFC",
                 ":040000002122230096",
                 ":00000001FF");
 
