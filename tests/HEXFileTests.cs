@@ -47,6 +47,16 @@ namespace snw1.Tests
         }
 
         [Fact]
+        public void ConvertsFileWithBlankLineAndNoEndRecord()
+        {
+            HEXFile hexFile = read(":020000040000FA", "", ":08031000111213001415160070");
+
+            Assert.Equal(1, hexFile.validateHexFile());
+            Assert.Equal(0, hexFile.importP24HexFile());
+            Assert.Contains("000310 11 12 13 00 14 15 16 00 FF FF FF 00 FF FF FF 00 \r\n", hexFile.progData);
+        }
+
+        [Fact]
         public void RejectsBadChecksumForeignLineAndMissingFile()
         {
             Assert.Equal(-3, read(":100200000102030004050600070809000A0B0C00A1", ":00000001FF").validateHexFile());

@@ -44,7 +44,7 @@ namespace FirmwareTool
             foreach (string readdata in hexLineData)
             {
                 linetype = 0;
-                char ch = (readdata.Substring(0, 1) == "") ? ' ' : readdata.Substring(0, 1)[0];
+                char ch = (readdata == "") ? ' ' : readdata.Substring(0, 1)[0];
 
                 switch (ch)
                 {
@@ -113,6 +113,12 @@ namespace FirmwareTool
 
             for (int loop = 0; loop < stringRowAddrTypeData.Length; loop++)
             {
+                // 空行は読み飛ばす
+                if (stringRowAddrTypeData[loop] == "")
+                {
+                    continue;
+                }
+
                 // string型からバイトに変換
                 byteCount = (byte)int.Parse(stringRowAddrTypeData[loop].Substring(1, 2), NumberStyles.HexNumber);
 
@@ -200,7 +206,7 @@ namespace FirmwareTool
 
                         // 256バイトブロックの作成
                         base_address = hexDataFormat[loop].address & ROW_START_MASK;
-                        for (int n = 0; n < 255; n++)
+                        for (int n = 0; n < 256; n++)
                         {
                             if (((n + 1) % 4) == 0)
                             {
