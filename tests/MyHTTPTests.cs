@@ -103,6 +103,10 @@ namespace snw1.Tests
             Assert.Equal(0, new MyHTTP(folder).requestZip("file=firmware.zip", worker));
             Assert.Equal(":00000001FF\r\n", File.ReadAllText(Path.Combine(folder, "Green_10.hex")));
             Assert.Equal(new[] { 100 }, progress);
+
+            // 同じフォルダへのもう一度のダウンロードも展開できる
+            serve(reply("SN\0", zip.ToArray()));
+            Assert.Equal(0, new MyHTTP(folder).requestZip("file=firmware.zip", worker));
         }
 
         [Fact]

@@ -200,13 +200,15 @@ namespace FirmwareTool
                 //  Zip解凍用ログ設定
                 stReadOptions.StatusMessageWriter = sw;
                 //  Zip解凍（ファイル数が取得できるのでレポートを使用できる）
-                ZipFile zip1 = ZipFile.Read(filePath, stReadOptions);
-                zip1.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(zip_ExtractProgress);
-                //  全ファイル数取得
-                zipTotalFiles = zip1.Count;
-                zipExtractFiles = 0;
-                // ファイルの展開
-                zip1.ExtractAll(tempPath + @"\");
+                using (ZipFile zip1 = ZipFile.Read(filePath, stReadOptions))
+                {
+                    zip1.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(zip_ExtractProgress);
+                    //  全ファイル数取得
+                    zipTotalFiles = zip1.Count;
+                    zipExtractFiles = 0;
+                    // ファイルの展開
+                    zip1.ExtractAll(tempPath + @"\", ExtractExistingFileAction.OverwriteSilently);
+                }
                 msLog.Seek(0, SeekOrigin.Begin);
                 StreamReader sr = new StreamReader(msLog);
                 String contents = sr.ReadToEnd() +"\r\n";
