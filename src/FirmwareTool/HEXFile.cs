@@ -107,18 +107,12 @@ namespace FirmwareTool
 
             // 改行文字で hexData を分割し、1ラインのデータが格納された、
             // 配列stringRowAddrTypeData[n]を作る
-            string[] stringRowAddrTypeData = hexData.Substring(0, hexData.Length - 2).Split(delimiterRn, StringSplitOptions.None);
+            string[] stringRowAddrTypeData = hexData.Substring(0, hexData.Length - 2).Split(delimiterRn, StringSplitOptions.RemoveEmptyEntries);
 
             HEXDATA[] hexDataFormat = new HEXDATA[stringRowAddrTypeData.Length];
 
             for (int loop = 0; loop < stringRowAddrTypeData.Length; loop++)
             {
-                // 空行は読み飛ばす
-                if (stringRowAddrTypeData[loop] == "")
-                {
-                    continue;
-                }
-
                 // string型からバイトに変換
                 byteCount = (byte)int.Parse(stringRowAddrTypeData[loop].Substring(1, 2), NumberStyles.HexNumber);
 
