@@ -21,8 +21,7 @@ namespace FirmwareTool
             ctx.IndexX = 0;
             ctx.IndexY = 0;
 
-            int i = 0;
-            for (; i < 256; i++)
+            for (int i = 0; i < 256; i++)
             {
                 tmp_state[i] = (byte)i;
             }
@@ -30,16 +29,15 @@ namespace FirmwareTool
             uint index1 = 0;
             uint index2 = 0;
 
-            i = 0;
-            for (; i < 256; i++)              
+            for (int i = 0; i < 256; i++)              
             {                                  /// 補助関数:Arcfour状態テーブルの初期化実行
                 uint si = tmp_state[i];
 
-                index2 = (index2 + (uint)key[index1] + si) & (uint)0xff; 
+                index2 = (index2 + key[index1] + si) & 0xff; 
 
                 var sj = tmp_state[index2];
                 tmp_state[index2] = (byte)si;   /// tmp_state[index2] と tmp_state[i] を入れ替え
-                tmp_state[i] = (byte)sj;
+                tmp_state[i] = sj;
 
                 ++index1;
 
@@ -70,10 +68,10 @@ namespace FirmwareTool
             var sx = tmp_state[x];
             var y = (sx + ctx.IndexY) & 0xff;
             var sy = tmp_state[y];
-            ctx.IndexX = (uint)x;
-            ctx.IndexY = (uint)y;
-            tmp_state[y] = (byte)sx;
-            tmp_state[x] = (byte)sy;
+            ctx.IndexX = x;
+            ctx.IndexY = y;
+            tmp_state[y] = sx;
+            tmp_state[x] = sy;
             return tmp_state[(sx + sy) & 0xff];
         }
 
