@@ -128,7 +128,7 @@ namespace FirmwareTool
                     //---====---====---====---====---====
                     case 0:
                         // リアルデータの拡張アドレス割り当て
-                        hexDataFormat[loop].address = extendedAddress * 0x010000 + (hexLineAddr & 0xffff);
+                        hexDataFormat[loop].address = extendedAddress * 0x010000 + (hexLineAddr & LOWER_WORD_MASK);
 
                         // リアルデータ格納
                         hexDataFormat[loop].data = stringRowAddrTypeData[loop].Substring(9, byteCount * 2);
@@ -183,7 +183,7 @@ namespace FirmwareTool
                             {
                                 if (((n % 16) == 0))
                                 {
-                                    line = convertDecStringToHexString((long)base_address, 6) + " ";
+                                    line = convertDecStringToHexString(base_address, 6) + " ";
                                 }
 
                                 line = line + convertDecStringToHexString(block[n], 2) + " ";
@@ -226,14 +226,14 @@ namespace FirmwareTool
 
                     if ((hexDataFormat[loop].address + hexDataFormat[loop].datlen - base_address) > 0xff)
                     {
-                        hangingDataLen = (byte)((0xff & hexDataFormat[loop].address) + hexDataFormat[loop].datlen - 0x100);
+                        hangingDataLen = (byte)((LOWER_BYTE_MASK & hexDataFormat[loop].address) + hexDataFormat[loop].datlen - 0x100);
                         hexDataFormat[loop].datlen = hexDataFormat[loop].datlen - hangingDataLen;
                         for (int n = 0; n < hangingDataLen - 1; n++)
                         {
                             hangingData[n] = (byte)int.Parse(hexDataFormat[loop].data.Substring(n * 2 + hexDataFormat[loop].datlen * 2 + 0, 2), NumberStyles.HexNumber);
                         }
                     }
-                    int blockP = (int)(hexDataFormat[loop].address & 0xff);
+                    int blockP = (int)(hexDataFormat[loop].address & LOWER_BYTE_MASK);
 
                     for (int n = 0; n < hexDataFormat[loop].datlen - 1; n++)
                     {
@@ -255,7 +255,7 @@ namespace FirmwareTool
                 {
                     if (((n % 16) == 0))
                     {
-                        line = convertDecStringToHexString((long)base_address, 6) + " ";
+                        line = convertDecStringToHexString(base_address, 6) + " ";
                     }
                     line = line + convertDecStringToHexString(block[n], 2) + " ";
                     base_address++;
