@@ -39,7 +39,7 @@ namespace snw1
         ///<summary>更新サーバーへの問い合わせ（バージョン確認）</summary>
         static int check(string postData)
         {
-            String reply = new MyHTTP(Path.GetTempPath()).request(postData);
+            string reply = new MyHTTP(Path.GetTempPath()).request(postData);
 
             if (reply == null)
             {
